@@ -1,0 +1,23 @@
+namespace Jalredex.TicketingSystem.EntityModel
+{
+    using EntityFrameworkExtras.EF6;
+
+    [UserDefinedTableType("TicketDetailsDataTest")]
+    public class TicketDetailsDataTest
+    {
+        [UserDefinedTableTypeColumn(1)]
+        public int TicketTopicID { get; set; }
+
+        [UserDefinedTableTypeColumn(2)]
+        public int FieldTypeID { get; set; }
+        
+        [UserDefinedTableTypeColumn(3)]
+        public string Value { get; set; }
+
+        [UserDefinedTableTypeColumn(4)]
+        public string CreatedBy { get; set; }
+
+        [UserDefinedTableTypeColumn(5)]
+        public string UpdatedBy { get; set; }
+    }
+}
