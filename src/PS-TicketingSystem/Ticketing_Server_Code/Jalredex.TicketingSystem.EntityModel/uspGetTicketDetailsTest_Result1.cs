@@ -2,7 +2,7 @@ namespace Jalredex.TicketingSystem.EntityModel
 {
     using System;
     
-    public partial class uspGetTicketDetailsTest_Result1
+    public partial class uspGetTicketInfo_Result
     {
         public string CustomerID { get; set; }
         public string ExternalCustomerID { get; set; }

@@ -1,0 +1,18 @@
+namespace Jalredex.TicketingSystem.EntityModel
+{
+    using System;
+    
+    public partial class TicketComment
+    {
+        public int TicketCommentsID { get; set; }
+        public int TicketID { get; set; }
+        public string Comment { get; set; }
+        public System.DateTime CreatedDate { get; set; }
+        public string CreatedBy { get; set; }
+        public Nullable<System.DateTime> UpdatedDate { get; set; }
+        public string UpdatedBy { get; set; }
+        public bool IsActive { get; set; }
+    
+        public virtual Ticket Ticket { get; set; }
+    }
+}
