@@ -74,7 +74,7 @@ namespace SqlServerStandIn
             var procedure = CommandType == CommandType.StoredProcedure || exec.Success;
             if (procedure)
             {
-                command.CommandText = Script(CommandType == CommandType.StoredProcedure ? CommandText : exec.Groups[1].Value);
+                command.CommandText = Rewrite(Script(CommandType == CommandType.StoredProcedure ? CommandText : exec.Groups[1].Value));
                 DropTemporaryTables(command);
                 foreach (var table in parameters.Where(p => p.Value is DataTable))
                     CreateTemporaryTable(command, Name(table), (DataTable)table.Value);
@@ -112,7 +112,8 @@ namespace SqlServerStandIn
             var path = Path.Combine(ProcedureDirectory, (parts.Length > 1 ? parts[0] : "dbo") + "." + parts.Last() + ".sql");
             if (!File.Exists(path))
                 throw new InvalidOperationException("The SQL Server stand-in has no stored procedure " + procedure + " (" + path + ").");
-            return File.ReadAllText(path).Trim().TrimEnd(';');
+            // A line "EXEC [schema].[name];" runs that procedure's script in its place, on the same parameters.
+            return Regex.Replace(File.ReadAllText(path).Trim().TrimEnd(';'), @"^EXEC\s+(\S+?);?\s*$", m => Script(m.Groups[1].Value) + ";", RegexOptions.Multiline);
         }
 
         private static void CreateTemporaryTable(SqliteCommand command, string name, DataTable table)

@@ -1,0 +1,2 @@
+-- TTS.uspInsertMultipleActivityLog: as dbo.ispInsertMultipleActivityLog.
+EXEC [dbo].[ispInsertMultipleActivityLog];

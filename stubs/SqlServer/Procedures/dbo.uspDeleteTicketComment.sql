@@ -1,0 +1,3 @@
+-- dbo.uspDeleteTicketComment: the comment is kept, no longer active.
+UPDATE TicketComments SET IsActive = 0, UpdatedBy = @UpdatedBy, UpdatedDate = datetime('now', 'localtime')
+WHERE TicketCommentsID = @TicketCommentsID;

@@ -1,0 +1,2 @@
+-- dbo.uspGetCommentsTest: as dbo.uspGetComments.
+EXEC [dbo].[uspGetComments];

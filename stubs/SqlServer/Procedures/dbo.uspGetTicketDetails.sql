@@ -1,0 +1,2 @@
+-- dbo.uspGetTicketDetails: the ticket, as dbo.uspGetTicketDetailsTest (its rows do not reach the caller).
+EXEC [dbo].[uspGetTicketDetailsTest];

@@ -1,0 +1,2 @@
+-- dbo.uspGetTicketInfo: the ticket, as dbo.uspGetTicketDetailsTest.
+EXEC [dbo].[uspGetTicketDetailsTest];

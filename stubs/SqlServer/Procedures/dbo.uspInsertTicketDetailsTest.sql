@@ -1,0 +1,2 @@
+-- dbo.uspInsertTicketDetailsTest: as dbo.uspInsertTicketDetails.
+EXEC [dbo].[uspInsertTicketDetails];

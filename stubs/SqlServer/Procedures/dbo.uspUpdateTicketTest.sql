@@ -1,0 +1,2 @@
+-- dbo.uspUpdateTicketTest: as dbo.uspUpdateTicket, without UpdatedDate, SurveyLink and IsVerifiedContact.
+EXEC [dbo].[uspUpdateTicket];
