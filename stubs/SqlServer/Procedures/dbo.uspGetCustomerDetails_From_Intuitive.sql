@@ -1,0 +1,2 @@
+-- dbo.uspGetCustomerDetails_From_Intuitive: as dbo.uspGetCustomerDetails.
+EXEC [dbo].[uspGetCustomerDetails];

@@ -1,0 +1,2 @@
+-- dbo.uspInsertORUpdateCustomerContactDetails1: as dbo.uspInsertORUpdateCustomerContactDetails.
+EXEC [dbo].[uspInsertORUpdateCustomerContactDetails];

@@ -1,0 +1,2 @@
+-- dbo.usp_AddNewCustomer: as dbo.uspAddNewCustomer.
+EXEC [dbo].[uspAddNewCustomer];
