@@ -1,0 +1,2 @@
+-- dbo.TTS_uspGetIntuitiveCustomerContactDetails: the customers' contacts updated since @LastRunDate.
+EXEC [dbo].[TTS_uspGetIntuitiveCustomerContact_Init];

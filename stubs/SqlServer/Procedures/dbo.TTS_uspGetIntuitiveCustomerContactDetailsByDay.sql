@@ -1,0 +1,2 @@
+-- dbo.TTS_uspGetIntuitiveCustomerContactDetailsByDay: the customers' contacts updated in the last @LastRunDay days.
+EXEC [dbo].[TTS_uspGetIntuitiveCustomerContact_Init];
