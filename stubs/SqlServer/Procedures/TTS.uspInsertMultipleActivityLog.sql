@@ -1,2 +1,2 @@
--- TTS.uspInsertMultipleActivityLog: as dbo.ispInsertMultipleActivityLog.
+-- Stands in for SQL Server's TTS.uspInsertMultipleActivityLog: as dbo.ispInsertMultipleActivityLog.
 EXEC [dbo].[ispInsertMultipleActivityLog];

@@ -1,4 +1,4 @@
--- TTS.uspUpdateTicket: dbo.uspUpdateTicket, then the ticket's @TicketDetailsData rows (a known
+-- Stands in for SQL Server's TTS.uspUpdateTicket: dbo.uspUpdateTicket, then the ticket's @TicketDetailsData rows (a known
 -- TicketDetailsId updates that row's value, 0 adds a row) and the @ActivitiesData rows.
 CREATE TEMP TABLE IF NOT EXISTS TicketDetailsData (TicketDetailsId, TicketTopicID, FieldTypeID, Value, CreatedBy, UpdatedBy);
 EXEC [dbo].[uspUpdateTicket];

@@ -1,4 +1,4 @@
--- dbo.GetOpenTicketStatus: per listed user (comma-separated): the open tickets they created (active, status
+-- Stands in for SQL Server's dbo.GetOpenTicketStatus: per listed user (comma-separated): the open tickets they created (active, status
 -- not named Closed) and how many of those are past their due date.
 SELECT u.Item AS Name,
        COUNT(CASE WHEN t.DueDate < datetime('now', 'localtime') THEN 1 END) AS Overdue,

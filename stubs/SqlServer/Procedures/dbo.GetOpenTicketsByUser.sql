@@ -1,4 +1,4 @@
--- dbo.GetOpenTicketsByUser: the count of open tickets (active, status not named Closed) per creator, of the
+-- Stands in for SQL Server's dbo.GetOpenTicketsByUser: the count of open tickets (active, status not named Closed) per creator, of the
 -- listed users (comma-separated) who have any.
 SELECT COUNT(*) AS OpenCount, t.CreatedBy
 FROM Tickets t JOIN TicketStatus s ON s.TicketStatusID = t.TicketStatusID

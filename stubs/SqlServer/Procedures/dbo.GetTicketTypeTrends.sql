@@ -1,4 +1,4 @@
--- dbo.GetTicketTypeTrends: per ticket type name, the count of @user's tickets in status @ticketStatus
+-- Stands in for SQL Server's dbo.GetTicketTypeTrends: per ticket type name, the count of @user's tickets in status @ticketStatus
 -- created in the @days days before @localDateTime.
 SELECT COUNT(*) AS count, ty.Name AS name
 FROM Tickets t

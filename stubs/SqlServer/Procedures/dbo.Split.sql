@@ -1,4 +1,4 @@
--- dbo.Split(@strString): a table-valued function, one row (column Item) per comma-separated item of
+-- Stands in for SQL Server's dbo.Split(@strString): a table-valued function, one row (column Item) per comma-separated item of
 -- @strString, trimmed; empty items are left out. Used in FROM clauses and by the other procedures.
 WITH RECURSIVE parts(Item, Rest) AS (
     SELECT '', @strString || ','

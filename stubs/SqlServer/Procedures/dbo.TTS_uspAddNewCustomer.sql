@@ -1,4 +1,4 @@
--- dbo.TTS_uspAddNewCustomer: a customer (CUS) numbered from the count of customers (CUS000001), with its
+-- Stands in for SQL Server's dbo.TTS_uspAddNewCustomer: a customer (CUS) numbered from the count of customers (CUS000001), with its
 -- payment term found by description, and its primary contact (Contacts), related to the customer by a
 -- ContactRelation of the first relation type; returns the new customerid and contactid.
 -- New GUIDs are written as text, as the stand-in binds a Guid parameter.

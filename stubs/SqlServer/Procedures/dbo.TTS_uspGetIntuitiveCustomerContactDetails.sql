@@ -1,2 +1,2 @@
--- dbo.TTS_uspGetIntuitiveCustomerContactDetails: the customers' contacts updated since @LastRunDate.
+-- Stands in for SQL Server's dbo.TTS_uspGetIntuitiveCustomerContactDetails: the customers' contacts updated since @LastRunDate.
 EXEC [dbo].[TTS_uspGetIntuitiveCustomerContact_Init];

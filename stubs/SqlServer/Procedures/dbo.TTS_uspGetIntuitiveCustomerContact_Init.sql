@@ -1,4 +1,4 @@
--- dbo.TTS_uspGetIntuitiveCustomerContact_Init: every customer's contacts (related to the customer by an active
+-- Stands in for SQL Server's dbo.TTS_uspGetIntuitiveCustomerContact_Init: every customer's contacts (related to the customer by an active
 -- ContactRelation), in the columns of the CustomerContactTest rows that the ticketing sync takes. The
 -- procedures that EXEC it give @LastRunDate (contacts updated since then) or @LastRunDay (in that many days).
 SELECT c.conRecordID AS UniqueContactID, cus.CUS_CustomerID AS CustomerID, cus.CUS_CorpName AS CompanyName,

@@ -1,4 +1,4 @@
--- dbo.TTS_uspGetSalesOrder: the sales order with its customer, bill-to and (default) ship-to addresses, the
+-- Stands in for SQL Server's dbo.TTS_uspGetSalesOrder: the sales order with its customer, bill-to and (default) ship-to addresses, the
 -- customer's primary contact, its last shipment date and tracking number. Model and NoRevision come from the
 -- order's lines, which are not in the model: they stay NULL.
 SELECT cus.CUS_CustomerID, cus.CUS_CorpName, cus.CUS_PrimaryContact, cus.CUS_CorpPhone, cus.CUS_CorpPhoneExt,

@@ -1,4 +1,4 @@
--- dbo.TTS_uspOrderInfobySerialNo: the shipment and sales order of a serial number, latest shipment first.
+-- Stands in for SQL Server's dbo.TTS_uspOrderInfobySerialNo: the shipment and sales order of a serial number, latest shipment first.
 -- The ERP's serial-number table is not in the model: this script creates it (SerialNumbers: the serial
 -- number and SER_SH_RecordID, the shipment it went out on).
 CREATE TABLE IF NOT EXISTS SerialNumbers (SER_SerialNumber nvarchar NOT NULL COLLATE NOCASE, SER_SH_RecordID uniqueidentifier NOT NULL);

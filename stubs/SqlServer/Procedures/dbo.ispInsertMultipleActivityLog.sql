@@ -1,4 +1,4 @@
--- dbo.ispInsertMultipleActivityLog: an ActivityLog row per @ActivitiesData row, for @ActivityReferenceID by
+-- Stands in for SQL Server's dbo.ispInsertMultipleActivityLog: an ActivityLog row per @ActivitiesData row, for @ActivityReferenceID by
 -- @ActivityBy. Called as a function import it has no rows.
 CREATE TEMP TABLE IF NOT EXISTS ActivitiesData (ActivityTypeID, OldValue, NewValue, ActivityField);
 

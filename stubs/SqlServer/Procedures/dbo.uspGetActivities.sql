@@ -1,4 +1,4 @@
--- dbo.uspGetActivities: the ticket's activity, oldest first (ActivityReferenceID is the ticket's TicketID).
+-- Stands in for SQL Server's dbo.uspGetActivities: the ticket's activity, oldest first (ActivityReferenceID is the ticket's TicketID).
 SELECT a.ActivityLogID, a.ActivityDate, ty.Name AS ActivityType, a.ActivityField, a.OldValue, a.NewValue, a.ActivityBy
 FROM ActivityLogs a
 JOIN Tickets t ON t.TicketID = a.ActivityReferenceID

@@ -1,2 +1,2 @@
--- dbo.uspGetCommentsTest: as dbo.uspGetComments.
+-- Stands in for SQL Server's dbo.uspGetCommentsTest: as dbo.uspGetComments.
 EXEC [dbo].[uspGetComments];

@@ -1,4 +1,4 @@
--- dbo.uspGetContacts: the contacts whose phone (or second phone) is the caller id: the last ten digits of
+-- Stands in for SQL Server's dbo.uspGetContacts: the contacts whose phone (or second phone) is the caller id: the last ten digits of
 -- each, whatever the punctuation ("+1 (555) 010-0100" is "555.010.0100").
 WITH caller(Digits) AS (
     SELECT substr(replace(replace(replace(replace(replace(replace(@callerId, ' ', ''), '-', ''), '(', ''), ')', ''), '.', ''), '+', ''), -10)

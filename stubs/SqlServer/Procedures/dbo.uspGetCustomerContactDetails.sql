@@ -1,4 +1,4 @@
--- dbo.uspGetCustomerContactDetails: the contacts matching every filter given (a filter matches a column
+-- Stands in for SQL Server's dbo.uspGetCustomerContactDetails: the contacts matching every filter given (a filter matches a column
 -- that contains it; a NULL or empty filter is not applied).
 SELECT CustomerContactID, CustomerID, ExternalCustomerID, CompanyName, ContactFirstName, ContactLastName, PhoneNumber, Email
 FROM CustomerContacts

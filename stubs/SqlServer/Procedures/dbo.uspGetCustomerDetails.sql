@@ -1,4 +1,4 @@
--- dbo.uspGetCustomerDetails: the contacts of the customers matching every filter given (as in
+-- Stands in for SQL Server's dbo.uspGetCustomerDetails: the contacts of the customers matching every filter given (as in
 -- dbo.uspGetCustomerContactDetails).
 SELECT CustomerContactID, CustomerID, ExternalCustomerID, CompanyName, ContactFirstName, ContactLastName, PhoneNumber, Email, City, State, Country
 FROM CustomerContacts

@@ -1,2 +1,2 @@
--- dbo.uspGetCustomerDetails_From_Intuitive: as dbo.uspGetCustomerDetails.
+-- Stands in for SQL Server's dbo.uspGetCustomerDetails_From_Intuitive: as dbo.uspGetCustomerDetails.
 EXEC [dbo].[uspGetCustomerDetails];

@@ -1,4 +1,4 @@
--- dbo.uspGetTicketDetailsTest: the ticket with its contact, type, topic, status, priority and survey link.
+-- Stands in for SQL Server's dbo.uspGetTicketDetailsTest: the ticket with its contact, type, topic, status, priority and survey link.
 SELECT c.CustomerID, c.ExternalCustomerID, c.CompanyName, t.TicketID, t.TicketNumber,
        t.TicketStatusID, s.Name AS TicketStatus, t.TicketPriorityID, p.Name AS TicketPriority,
        t.Notes, t.Resolution, t.CreatedDate, t.CreatedBy, t.UpdatedDate, t.UpdatedBy, t.EscalateDate, t.EscalateTo,

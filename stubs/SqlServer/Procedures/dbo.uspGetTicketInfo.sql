@@ -1,2 +1,2 @@
--- dbo.uspGetTicketInfo: the ticket, as dbo.uspGetTicketDetailsTest.
+-- Stands in for SQL Server's dbo.uspGetTicketInfo: the ticket, as dbo.uspGetTicketDetailsTest.
 EXEC [dbo].[uspGetTicketDetailsTest];

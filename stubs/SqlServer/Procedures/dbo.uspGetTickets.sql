@@ -1,4 +1,4 @@
--- dbo.uspGetTickets: a row per active ticket, newest first: contact, type, topic, status, priority, owner
+-- Stands in for SQL Server's dbo.uspGetTickets: a row per active ticket, newest first: contact, type, topic, status, priority, owner
 -- (EscalateTo, else CreatedBy), age in days, who follows it, and its detail values by field KeyName.
 SELECT h.TicketHeaderID AS TicketHeaderId, date(t.CreatedDate) AS Date, t.TicketNumber,
        c.CompanyName, c.ContactFirstName, c.ContactLastName, c.PhoneNumber AS Phone,

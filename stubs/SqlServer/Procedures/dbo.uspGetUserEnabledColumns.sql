@@ -1,4 +1,4 @@
--- dbo.uspGetUserEnabledColumns: the active default grid columns, each active as the user saved it, else as
+-- Stands in for SQL Server's dbo.uspGetUserEnabledColumns: the active default grid columns, each active as the user saved it, else as
 -- its default.
 SELECT d.ColumnName, d.ColumnDesc, d.IsDefault, IFNULL(e.IsActive, d.IsDefault) AS IsActive
 FROM UserDefaultColumns d

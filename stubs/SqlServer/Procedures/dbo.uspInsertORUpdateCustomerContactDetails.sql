@@ -1,4 +1,4 @@
--- dbo.uspInsertORUpdateCustomerContactDetails: merges the @CustomerContactToSync rows into CustomerContacts by
+-- Stands in for SQL Server's dbo.uspInsertORUpdateCustomerContactDetails: merges the @CustomerContactToSync rows into CustomerContacts by
 -- UniqueContactID: a known contact is updated, a new one inserted. Called as a function import it has no rows.
 CREATE TEMP TABLE IF NOT EXISTS CustomerContactToSync (UniqueContactID, CustomerID, CompanyName, FirstName, LastName, Phone, Email, City, State, PostalCode, Country, Phone2, PhoneExt, PhoneExt2);
 

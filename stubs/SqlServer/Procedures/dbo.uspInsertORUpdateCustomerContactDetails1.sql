@@ -1,2 +1,2 @@
--- dbo.uspInsertORUpdateCustomerContactDetails1: as dbo.uspInsertORUpdateCustomerContactDetails.
+-- Stands in for SQL Server's dbo.uspInsertORUpdateCustomerContactDetails1: as dbo.uspInsertORUpdateCustomerContactDetails.
 EXEC [dbo].[uspInsertORUpdateCustomerContactDetails];

@@ -1,4 +1,4 @@
--- dbo.uspInsertTicket: a ticket header and its first ticket (the type's first topic, the first status and
+-- Stands in for SQL Server's dbo.uspInsertTicket: a ticket header and its first ticket (the type's first topic, the first status and
 -- priority), numbered from its id (TKT000001); a Following row for CreatedBy when @Following.
 INSERT INTO TicketHeaders (TicketTypeID, ContactModeID, CustomerContactID, CreatedDate, CreatedBy, IsActive, isVerifiedContact)
 VALUES (@TicketTypeID, @TicketContactModeID, @TicketContactId, datetime('now', 'localtime'), @CreatedBy, 1, 0);

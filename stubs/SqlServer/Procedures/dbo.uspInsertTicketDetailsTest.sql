@@ -1,2 +1,2 @@
--- dbo.uspInsertTicketDetailsTest: as dbo.uspInsertTicketDetails.
+-- Stands in for SQL Server's dbo.uspInsertTicketDetailsTest: as dbo.uspInsertTicketDetails.
 EXEC [dbo].[uspInsertTicketDetails];

@@ -1,4 +1,4 @@
--- dbo.uspInsertTicketTest: a ticket header and one ticket per @TicketData row, numbered from its id
+-- Stands in for SQL Server's dbo.uspInsertTicketTest: a ticket header and one ticket per @TicketData row, numbered from its id
 -- (TKT000001), with the @TicketDetailsData rows of its topic as its details and a survey for a SurveyLink.
 -- Called as a function import it has no rows: the header alone.
 CREATE TEMP TABLE IF NOT EXISTS TicketData (TicketTopicID, TicketPriorityID, TicketStatusID, Notes, Resolution, EscalateTo, DueDate, SurveyLink);

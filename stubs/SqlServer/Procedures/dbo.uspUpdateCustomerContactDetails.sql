@@ -1,4 +1,4 @@
--- dbo.uspUpdateCustomerContactDetails: the contact @RecordID (a NULL parameter keeps the value).
+-- Stands in for SQL Server's dbo.uspUpdateCustomerContactDetails: the contact @RecordID (a NULL parameter keeps the value).
 UPDATE CustomerContacts SET
     CustomerID = IFNULL(@CustomerID, CustomerID),
     CompanyName = IFNULL(@CompanyName, CompanyName),

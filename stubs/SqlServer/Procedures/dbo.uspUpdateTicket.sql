@@ -1,4 +1,4 @@
--- dbo.uspUpdateTicket: updates the ticket found by @TicketNumber and its header (a NULL parameter keeps the
+-- Stands in for SQL Server's dbo.uspUpdateTicket: updates the ticket found by @TicketNumber and its header (a NULL parameter keeps the
 -- value), sets EscalateDate when EscalateTo changes, writes an ActivityLog row per changed field (of the first
 -- activity type, for @ActivityReferenceID by @ActivityBy), keeps the survey link, and turns @ActivityBy's
 -- Following of the ticket on or off. An unknown ticket number changes nothing.

@@ -1,4 +1,4 @@
--- dbo.uspUpdateTicketDetails: moves the ticket to the topic and renews its detail rows: those of other
+-- Stands in for SQL Server's dbo.uspUpdateTicketDetails: moves the ticket to the topic and renews its detail rows: those of other
 -- topics' field types go, an empty row comes for each field type of the topic that it lacks.
 UPDATE Tickets SET TicketTopicID = @TicketTopicID WHERE TicketID = @TicketID;
 

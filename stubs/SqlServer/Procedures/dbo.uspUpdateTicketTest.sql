@@ -1,2 +1,2 @@
--- dbo.uspUpdateTicketTest: as dbo.uspUpdateTicket, without UpdatedDate, SurveyLink and IsVerifiedContact.
+-- Stands in for SQL Server's dbo.uspUpdateTicketTest: as dbo.uspUpdateTicket, without UpdatedDate, SurveyLink and IsVerifiedContact.
 EXEC [dbo].[uspUpdateTicket];

@@ -1,4 +1,4 @@
--- dbo.uspUpdateUserEnabledColumns: the listed columns (comma-separated) become the user's active ones; the
+-- Stands in for SQL Server's dbo.uspUpdateUserEnabledColumns: the listed columns (comma-separated) become the user's active ones; the
 -- user's other default columns become inactive.
 UPDATE UserEnabledColumns SET IsActive = ColumnName IN (SELECT Item FROM [dbo].[Split](@columnNames)), ModifiedDate = datetime('now', 'localtime')
 WHERE UserName = @userName;

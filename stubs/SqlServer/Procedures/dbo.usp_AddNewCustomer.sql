@@ -1,2 +1,2 @@
--- dbo.usp_AddNewCustomer: as dbo.uspAddNewCustomer.
+-- Stands in for SQL Server's dbo.usp_AddNewCustomer: as dbo.uspAddNewCustomer.
 EXEC [dbo].[uspAddNewCustomer];
