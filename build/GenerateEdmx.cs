@@ -103,7 +103,18 @@ public class GenerateEdmx : Task
         return props.Take(TwoColumnKeys.Contains(cls) ? 2 : 1).ToList();
     }
 
-    bool Identity(string cls) { var key = Key(cls); return key.Count == 1 && key[0].Type == "int"; }
+    // An entity type's key and scalar properties, in the store model (SQL Server types; an int key is an
+    // IDENTITY column) or the conceptual one; the caller adds navigations and closes the element.
+    void WriteEntityType(StringBuilder x, string cls, string name, bool store)
+    {
+        var key = Key(cls);
+        var identity = key.Count == 1 && key[0].Type == "int";
+        x.AppendFormat("<EntityType Name=\"{0}\"><Key>{1}</Key>\n", name, string.Join("", key.Select(k => "<PropertyRef Name=\"" + k.Name + "\" />")));
+        foreach (var p in Scalars(cls))
+            x.AppendFormat("<Property Name=\"{0}\" Type=\"{1}\"{2}{3}{4} />\n", p.Name, Types[p.Type][store ? 1 : 0], Facets(p.Type),
+                p.Nullable && !key.Contains(p) ? "" : " Nullable=\"false\"",
+                identity && key.Contains(p) ? (store ? " " : " annotation:") + "StoreGeneratedPattern=\"Identity\"" : "");
+    }
 
     string Write(string context, string body)
     {
@@ -153,11 +164,7 @@ public class GenerateEdmx : Task
         x.AppendFormat("<Schema Namespace=\"{0}.Store\" Provider=\"System.Data.SqlClient\" ProviderManifestToken=\"2012\" Alias=\"Self\" xmlns:store=\"http://schemas.microsoft.com/ado/2007/12/edm/EntityStoreSchemaGenerator\" xmlns=\"http://schemas.microsoft.com/ado/2009/11/edm/ssdl\">\n", context);
         foreach (var set in sets)
         {
-            x.AppendFormat("<EntityType Name=\"{0}\"><Key>{1}</Key>\n", set.Value, string.Join("", Key(set.Key).Select(k => "<PropertyRef Name=\"" + k.Name + "\" />")));
-            foreach (var p in Scalars(set.Key))
-                x.AppendFormat("<Property Name=\"{0}\" Type=\"{1}\"{2}{3}{4} />\n", p.Name, Types[p.Type][1], Facets(p.Type),
-                    p.Nullable && !Key(set.Key).Contains(p) ? "" : " Nullable=\"false\"",
-                    Identity(set.Key) && Key(set.Key).Contains(p) ? " StoreGeneratedPattern=\"Identity\"" : "");
+            WriteEntityType(x, set.Key, set.Value, true);
             x.AppendLine("</EntityType>");
         }
         foreach (var f in functions)
@@ -177,11 +184,7 @@ public class GenerateEdmx : Task
         x.AppendFormat("<Schema Namespace=\"{0}Model\" Alias=\"Self\" annotation:UseStrongSpatialTypes=\"false\" xmlns:annotation=\"http://schemas.microsoft.com/ado/2009/02/edm/annotation\" xmlns=\"http://schemas.microsoft.com/ado/2009/11/edm\">\n", context);
         foreach (var entity in sets.Keys)
         {
-            x.AppendFormat("<EntityType Name=\"{0}\"><Key>{1}</Key>\n", entity, string.Join("", Key(entity).Select(k => "<PropertyRef Name=\"" + k.Name + "\" />")));
-            foreach (var p in Scalars(entity))
-                x.AppendFormat("<Property Name=\"{0}\" Type=\"{1}\"{2}{3}{4} />\n", p.Name, Types[p.Type][0], Facets(p.Type),
-                    p.Nullable && !Key(entity).Contains(p) ? "" : " Nullable=\"false\"",
-                    Identity(entity) && Key(entity).Contains(p) ? " annotation:StoreGeneratedPattern=\"Identity\"" : "");
+            WriteEntityType(x, entity, entity, false);
             foreach (var a in associations.Where(a => a.Dependent == entity))
                 x.AppendFormat("<NavigationProperty Name=\"{0}\" Relationship=\"Self.{1}\" FromRole=\"Dependent\" ToRole=\"Principal\" />\n", a.Nav, a.Name);
             foreach (var a in associations.Where(a => a.Principal == entity && a.Collection != null))
