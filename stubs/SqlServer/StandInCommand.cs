@@ -171,9 +171,23 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\bN'", "'");
             sql = Regex.Replace(sql, @"^(INSERT|DELETE) \[", m => m.Groups[1].Value + (m.Groups[1].Value == "INSERT" ? " INTO [" : " FROM ["));
             if (Regex.IsMatch(sql, @"^(INSERT|UPDATE) ")) sql = sql.Replace("\nSELECT ", ";\nSELECT ");
-            var top = Regex.Match(sql, @"^SELECT TOP \(([^)]+)\) ");
-            if (top.Success) sql = "SELECT " + sql.Substring(top.Length) + "\nLIMIT " + top.Groups[1].Value;
-            return sql;
+            // TOP (n) of a SELECT at any depth: LIMIT n at the end of that SELECT, its closing parenthesis or the end.
+            Match top;
+            while ((top = Regex.Match(sql, @"\bSELECT (DISTINCT )?TOP \(([^()]+)\) ")).Success)
+            {
+                var end = top.Index + top.Length;
+                for (var depth = 0; end < sql.Length && (sql[end] != ')' || depth > 0); end++)
+                {
+                    if (sql[end] == '\'') end = sql.IndexOf('\'', end + 1);
+                    depth += sql[end] == '(' ? 1 : sql[end] == ')' ? -1 : 0;
+                }
+                sql = sql.Substring(0, top.Index) + "SELECT " + top.Groups[1].Value + sql.Substring(top.Index + top.Length, end - top.Index - top.Length).TrimEnd()
+                    + "\nLIMIT " + top.Groups[2].Value + sql.Substring(end);
+            }
+            sql = Regex.Replace(sql, @"\bOFFSET (\S+) ROWS(?: FETCH NEXT (\S+) ROWS ONLY)?", m => "LIMIT " + (m.Groups[2].Success ? m.Groups[2].Value : "-1") + " OFFSET " + m.Groups[1].Value);
+            // A GUID literal as the stand-in stores GUIDs; SQL Server's date functions with their date part as text (StandInConnection).
+            sql = Regex.Replace(sql, @"\bcast\('([0-9a-fA-F-]{36})' as uniqueidentifier\)", m => "'" + m.Groups[1].Value.ToUpperInvariant() + "'");
+            return Regex.Replace(sql, @"\b(DATEPART|DATEADD|DATEDIFF) ?\((\w+),", m => m.Groups[1].Value + " ('" + m.Groups[2].Value.ToLowerInvariant() + "',");
         }
     }
 

@@ -1,6 +1,8 @@
 // Stands in for SQL Server: a connection to a SQLite file ("Data Source=<file>.db").
 namespace SqlServerStandIn
 {
+    using System;
+    using System.Collections.Generic;
     using System.Data;
     using System.Data.Common;
     using Microsoft.Data.Sqlite;
@@ -12,6 +14,37 @@ namespace SqlServerStandIn
         public StandInConnection()
         {
             Inner.StateChange += (sender, e) => OnStateChange(e);
+            // SQL Server's functions that EF's T-SQL calls and SQLite lacks; the date part comes as text (StandInCommand.Rewrite).
+            Inner.CreateFunction("LEN", (string text) => text == null ? (int?)null : text.TrimEnd(' ').Length);
+            Inner.CreateFunction("DATEPART", (string part, DateTime? date) => date == null ? (int?)null : DatePart(part, date.Value));
+            Inner.CreateFunction("DATEADD", (string part, long? number, DateTime? date) => number == null || date == null ? (DateTime?)null
+                : part == "year" ? date.Value.AddYears((int)number) : part == "month" ? date.Value.AddMonths((int)number) : date.Value.AddTicks(number.Value * TicksPer[part]));
+            Inner.CreateFunction("DATEDIFF", (string part, DateTime? start, DateTime? end) => start == null || end == null ? (long?)null
+                : part == "year" ? end.Value.Year - start.Value.Year : part == "month" ? (end.Value.Year - start.Value.Year) * 12 + end.Value.Month - start.Value.Month
+                : end.Value.Ticks / TicksPer[part] - start.Value.Ticks / TicksPer[part]);
+        }
+
+        private static readonly Dictionary<string, long> TicksPer = new Dictionary<string, long>
+        {
+            { "day", TimeSpan.TicksPerDay }, { "hour", TimeSpan.TicksPerHour }, { "minute", TimeSpan.TicksPerMinute },
+            { "second", TimeSpan.TicksPerSecond }, { "millisecond", TimeSpan.TicksPerMillisecond },
+        };
+
+        private static int DatePart(string part, DateTime date)
+        {
+            switch (part)
+            {
+                case "year": return date.Year;
+                case "month": return date.Month;
+                case "dayofyear": return date.DayOfYear;
+                case "day": return date.Day;
+                case "weekday": return (int)date.DayOfWeek + 1;
+                case "hour": return date.Hour;
+                case "minute": return date.Minute;
+                case "second": return date.Second;
+                case "millisecond": return date.Millisecond;
+                default: throw new NotSupportedException("The SQL Server stand-in has no date part " + part + ".");
+            }
         }
 
         internal StandInTransaction CurrentTransaction { get; set; }

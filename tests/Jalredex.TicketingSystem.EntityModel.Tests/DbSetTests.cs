@@ -1,6 +1,9 @@
 namespace Jalredex.TicketingSystem.EntityModel.Tests
 {
     using System;
+    using System.Collections.Generic;
+    using System.Data.Entity;
+    using System.Data.Entity.SqlServer;
     using System.Linq;
     using Xunit;
 
@@ -90,6 +93,43 @@ namespace Jalredex.TicketingSystem.EntityModel.Tests
             {
                 Assert.Equal("Main bank", db.COAs.Single().COA_Description);
                 Assert.Empty(db.CustomerBillToes);
+            }
+        }
+
+        [Fact]
+        public void Common_linq_queries_page_include_match_guid_lists_and_use_string_and_date_functions()
+        {
+            var created = new DateTime(2026, 3, 30, 22, 15, 0);
+            using (var db = StandIn.Fresh<Ralteto_DatabaseEntities>())
+            {
+                var header = new TicketHeader { CreatedDate = created, CreatedBy = "agent1", IsActive = true };
+                foreach (var number in new[] { "T-3", "T-1", "T-2" })
+                    db.Tickets.Add(new Ticket { TicketNumber = number, TicketHeader = header, Notes = number == "T-1" ? "Short  " : "Longer note", CreatedDate = created, CreatedBy = "agent1", IsActive = true });
+                db.SaveChanges();
+            }
+
+            using (var db = new Ralteto_DatabaseEntities())
+            {
+                Assert.Equal(new[] { "T-2" }, db.Tickets.OrderBy(t => t.TicketNumber).Skip(1).Take(1).Select(t => t.TicketNumber).ToArray());
+                Assert.Equal(new[] { "T-2", "T-3" }, db.Tickets.OrderBy(t => t.TicketNumber).Skip(1).Select(t => t.TicketNumber).ToArray());
+                Assert.Equal(3, db.TicketHeaders.Include(h => h.Tickets).Single().Tickets.Count);
+                Assert.Equal(1, db.Tickets.Count(t => t.Notes.Length == 5));
+                Assert.Equal(3, db.Tickets.Count(t => t.CreatedDate.Year == 2026 && t.CreatedDate.Month == 3 && t.CreatedDate.Day == 30 && t.CreatedDate.Hour == 22
+                    && SqlFunctions.DatePart("dayofyear", t.CreatedDate) == 89 && SqlFunctions.DatePart("weekday", t.CreatedDate) == 2));
+                var midnight = new DateTime(2026, 3, 31, 0, 0, 0);
+                Assert.Equal(3, db.Tickets.Count(t => DbFunctions.AddHours(t.CreatedDate, 2) > midnight && DbFunctions.AddMinutes(t.CreatedDate, 100) < midnight));
+                var differences = db.Tickets.Select(t => new { Days = DbFunctions.DiffDays(t.CreatedDate, midnight), Hours = DbFunctions.DiffHours(t.CreatedDate, DbFunctions.AddDays(t.CreatedDate, 1)) }).First();
+                Assert.Equal(1, differences.Days);
+                Assert.Equal(24, differences.Hours);
+            }
+
+            using (var db = StandIn.Fresh<Intutive_Entities>())
+            {
+                var ids = new List<Guid> { Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid() };
+                foreach (var id in ids) db.GRPs.Add(new GRP { GRP_RecordID = id, GRP_GroupName = "Group " + ids.IndexOf(id) });
+                db.SaveChanges();
+                var wanted = new List<Guid> { ids[0], ids[2] };
+                Assert.Equal(new[] { "Group 0", "Group 2" }, db.GRPs.Where(g => wanted.Contains(g.GRP_RecordID)).OrderBy(g => g.GRP_GroupName).Select(g => g.GRP_GroupName).ToArray());
             }
         }
 
