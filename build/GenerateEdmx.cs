@@ -140,9 +140,11 @@ public class GenerateEdmx : Task
                 string[] written;
                 var fkName = WrittenOutAssociations.TryGetValue(entity + "." + nav.Name, out written) ? written[0] : null;
                 var scalars = Scalars(entity);
+                var ownKey = Key(entity);
+                var others = ownKey.Count == 1 ? scalars.Except(ownKey).ToList() : scalars; // its own one-column key is no foreign key
                 var fk = scalars.FirstOrDefault(p => p.Name == fkName)
-                    ?? scalars.FirstOrDefault(p => p.Name == principalKey[0].Name)
-                    ?? scalars.FirstOrDefault(p => p.Name == scalars[0].Name.Split('_')[0] + "_" + principalKey[0].Name);
+                    ?? others.FirstOrDefault(p => p.Name == principalKey[0].Name)
+                    ?? others.FirstOrDefault(p => p.Name == scalars[0].Name.Split('_')[0] + "_" + principalKey[0].Name);
                 if (fk == null) continue;
                 var collection = written != null ? written[1]
                     : classes[nav.Type].Props.Where(p => p.Element == entity).Select(p => p.Name).FirstOrDefault();

@@ -5,8 +5,12 @@ namespace Jalredex.TicketingSystem.EntityModel.Tests
     using System.Data.Entity.Core.Metadata.Edm;
     using System.Data.Entity.Core.Objects;
     using System.Data.Entity.Infrastructure;
+    using System.IO;
     using System.Linq;
     using System.Reflection;
+    using System.Xml.Linq;
+    using Microsoft.Build.Framework;
+    using Microsoft.Build.Utilities;
     using Xunit;
 
     public class ModelTests
@@ -79,6 +83,25 @@ namespace Jalredex.TicketingSystem.EntityModel.Tests
                 Assert.Contains("[APCurrExchgAcctNbr]", sql);
                 Assert.Contains("[CBA_ARAcctNbr]", sql);
             }
+        }
+
+        [Fact]
+        public void Generated_model_takes_no_dependent_key_as_foreign_key()
+        {
+            // Both entities are keyed by a plain RecordID, and Format has no column for its Region.
+            var folder = Directory.CreateTempSubdirectory().FullName;
+            var source = Path.Combine(folder, "Model.cs");
+            File.WriteAllText(source, @"
+                public partial class Format_Entities : DbContext { public virtual DbSet<Region> Regions { get; set; } public virtual DbSet<Format> Formats { get; set; } }
+                public partial class Region { public System.Guid RecordID { get; set; } public string Name { get; set; } }
+                public partial class Format { public System.Guid RecordID { get; set; } public string Pattern { get; set; } public virtual Region Region { get; set; } }");
+            var task = new GenerateEdmx { Sources = new ITaskItem[] { new TaskItem(source) }, OutputDirectory = folder };
+            Assert.True(task.Execute());
+
+            var csdl = XDocument.Load(task.Edmx[0].ItemSpec).Descendants(XName.Get("Schema", "http://schemas.microsoft.com/ado/2009/11/edm")).Single();
+            var model = new EdmItemCollection(new[] { csdl.CreateReader() });
+            Assert.Empty(model.GetItems<AssociationType>());
+            Directory.Delete(folder, true);
         }
     }
 }
